@@ -29,7 +29,8 @@ namespace UnityEngine
     }
 }
 
-// Stand-in for the Android player's part: its UnityPlayer class and the current activity.
+// Stand-in for the Android player's part: its UnityPlayer class and the current activity, whose ad
+// SDK calls are a plain ad stand-in: a show writes a line, and the points are a balance kept here.
 namespace com.unity3d.player
 {
     public class UnityPlayer
@@ -37,5 +38,28 @@ namespace com.unity3d.player
         public static UnityPlayerActivity currentActivity = new UnityPlayerActivity();
     }
 
-    public class UnityPlayerActivity { }
+    public class UnityPlayerActivity
+    {
+        int points;
+
+        public void addOffersBanner() { Console.WriteLine("ad: offers banner"); }
+        public void addBanner() { Console.WriteLine("ad: banner"); }
+        public void showOffers() { Console.WriteLine("ad: offers"); }
+        public void showOffersDialog() { Console.WriteLine("ad: offers dialog"); }
+        public void showSpot() { Console.WriteLine("ad: spot"); }
+        public int queryPoints() { return points; }
+
+        public bool awardPoints(int n)
+        {
+            points += n;
+            return true;
+        }
+
+        public bool spendPoints(int n)
+        {
+            if (n > points) return false;
+            points -= n;
+            return true;
+        }
+    }
 }
