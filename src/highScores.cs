@@ -47,7 +47,7 @@ public class highScores:MonoBehaviour
     /// </summary>
     IEnumerator AddScoreWithPipe()
     {
-        WWW www = new WWW(PRIVATEURL + "/add-pipe/" + WWW.EscapeURL(playerName) + "/" + Mathf.RoundToInt(bScore));
+        WWW www = new WWW(PRIVATEURL + "/add-pipe/" + WWW.EscapeURL(Clean(playerName)) + "/" + Mathf.RoundToInt(bScore));
         yield return www;
         highScoresString = www.text;
     }

@@ -42,6 +42,12 @@ public class LeaderboardTests
     }
 
     [Fact]
+    public void SubmittedNameLosesPipesAndSlashes()
+    {
+        Assert.Contains("label: AnnXY\nlabel: 12\n", Run(Board(12), "type Ann|X/Y\npress score\nframe\nframe"));
+    }
+
+    [Fact]
     public void PlayLoadsLevelOneAndEscapeTheMenu()
     {
         var made = Board(0);
