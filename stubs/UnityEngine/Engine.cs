@@ -2,11 +2,11 @@
 // keys and levels. A level load, a URL opened and a quit are written to standard output.
 namespace UnityEngine
 {
+    // Nothing is laid out here, so a rectangle keeps no place.
     public struct Rect
     {
-        public float x, y, width, height;
-        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-        public Rect(Rect source) : this(source.x, source.y, source.width, source.height) { }
+        public Rect(float x, float y, float width, float height) { }
+        public Rect(Rect source) { }
     }
 
     public static class Mathf

@@ -33,7 +33,6 @@ namespace UnityEngine
     public class GameObject
     {
         public string name;
-        public bool activeSelf = true;
         public Renderer renderer = new Renderer();
         List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 
@@ -47,7 +46,8 @@ namespace UnityEngine
             return script;
         }
 
-        public void SetActive(bool value) { activeSelf = value; }
+        // Nothing is drawn here, so there is nothing to show or hide.
+        public void SetActive(bool value) { }
 
         // Calls the named method, public or private, on each of the object's scripts that has it.
         public void SendMessage(string methodName)
@@ -63,11 +63,9 @@ namespace UnityEngine
 
     public class Material
     {
-        Vector2 offset;
         public Vector2 mainTextureOffset
         {
-            get { return offset; }
-            set { offset = value; Console.WriteLine("offset: " + value); }
+            set { Console.WriteLine("offset: " + value); }
         }
     }
 
