@@ -138,6 +138,8 @@ public class highScores:MonoBehaviour
         {
             //further splitting the data string per playing to get its values
             string[] cols = row.Split(new char[] { '|' }, System.StringSplitOptions.RemoveEmptyEntries);
+            // A line without both columns, such as an error message, is no player row.
+            if (cols.Length < 2) continue;
             // Column 0 is the name and column 1 the score. Each row sits 30 pixels below the one
             // before.
             GUI.Label(new Rect(namesSpace, 30 * i, Screen.width / 2, 30), string.Empty + cols[0]);

@@ -45,6 +45,8 @@ public class LeaderboardTests
     public void SubmittedNameLosesPipesAndSlashes()
     {
         Assert.Contains("label: AnnXY\nlabel: 12\n", Run(Board(12), "type Ann|X/Y\npress score\nframe\nframe"));
+        // A name of pipes alone comes back as the row "|12", which has no name column.
+        Assert.Contains("label: 300\n", Run(Board(12), "type |\npress score\nframe\nframe"));
     }
 
     [Fact]
