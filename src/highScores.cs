@@ -129,7 +129,7 @@ public class highScores:MonoBehaviour
         {
             //if the scores are not loaded yet, request them and display a loading message
             StartCoroutine("GetScores");
-            GUI.Label(new Rect(new Rect(Screen.width/28, 30 * i, Screen.width / 2,30)), "正在加载数据......");
+            GUI.Label(new Rect(Screen.width/28, 30 * i, Screen.width / 2,30), "正在加载数据......");
         }
         //splitting the loaded data into rows
         string[] rows = highScoresString.Split(new char[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries);

@@ -6,7 +6,6 @@ namespace UnityEngine
     public struct Rect
     {
         public Rect(float x, float y, float width, float height) { }
-        public Rect(Rect source) { }
     }
 
     public static class Mathf
