@@ -142,8 +142,8 @@ public class highScores:MonoBehaviour
             if (cols.Length < 2) continue;
             // Column 0 is the name and column 1 the score. Each row sits 30 pixels below the one
             // before.
-            GUI.Label(new Rect(namesSpace, 30 * i, Screen.width / 2, 30), string.Empty + cols[0]);
-            GUI.Label(new Rect(Screen.width / scoreSpace, 30 * i, Screen.width / 2, 30), string.Empty + cols[1]);
+            GUI.Label(new Rect(namesSpace, 30 * i, Screen.width / 2, 30), cols[0]);
+            GUI.Label(new Rect(Screen.width / scoreSpace, 30 * i, Screen.width / 2, 30), cols[1]);
             i++;
         }
 
